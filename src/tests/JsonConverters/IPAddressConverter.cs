@@ -1,0 +1,47 @@
+using System;
+using System.Net;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace JsonConverters
+{
+    public class IPAddressConverter : JsonConverter
+    {
+        public override bool CanConvert(Type pObjectType)
+        {
+            if (pObjectType == typeof(IPAddress))
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        public override object ReadJson(JsonReader pReader, Type pObjectType, object pExistingValue, JsonSerializer pSerializer)
+        {
+            if (pObjectType == typeof(IPAddress))
+            {
+                string passedIPAddressString = JToken.Load(pReader).ToString();
+                IPAddress ipAddress = null;
+                if (!IPAddress.TryParse(passedIPAddressString, out ipAddress))
+                {
+                    ipAddress = null;
+                }
+                return ipAddress;
+            }
+            throw new NotImplementedException();
+        }
+
+        public override void WriteJson(JsonWriter pWriter, object pValue, JsonSerializer pSerializer)
+        {
+            if(pValue.GetType() == typeof(IPAddress))
+            {
+                string ipAddressString = pValue.ToString();
+
+                JToken.FromObject(ipAddressString).WriteTo(pWriter);
+                return;
+            }
+            throw new NotImplementedException();
+        }
+    }
+}
