@@ -9,7 +9,7 @@ namespace JsonConverters
     {
         public override bool CanConvert(Type pObjectType)
         {
-            if (pObjectType == typeof(IPAddress))
+            if (typeof(IPAddress).IsAssignableFrom(pObjectType))
             {
                 return true;
             }
@@ -34,7 +34,7 @@ namespace JsonConverters
 
         public override void WriteJson(JsonWriter pWriter, object pValue, JsonSerializer pSerializer)
         {
-            if(pValue.GetType() == typeof(IPAddress))
+            if(pValue is IPAddress)
             {
                 string ipAddressString = pValue.ToString();
 
