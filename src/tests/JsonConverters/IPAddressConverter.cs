@@ -36,9 +36,7 @@ namespace JsonConverters
         {
             if(pValue is IPAddress)
             {
-                string ipAddressString = pValue.ToString();
-
-                JToken.FromObject(ipAddressString).WriteTo(pWriter);
+                JToken.FromObject(pValue.ToString()).WriteTo(pWriter);
                 return;
             }
             throw new NotImplementedException();
